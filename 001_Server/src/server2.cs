@@ -1,9 +1,11 @@
 using System;
 
+using System.Collections;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Http;
 using System.Runtime.Remoting.Channels.Tcp;
+using System.Runtime.Serialization.Formatters;
 
 
 namespace Server
@@ -34,7 +36,8 @@ namespace Server
         private static void Main(string[] args)
         {
             Console.WriteLine("ServerStartup.Main(): Server [2] started");
-            var channel = new HttpChannel(1235);       // create and register the channel.
+            var formatter = new SoapServerFormatterSinkProvider { TypeFilterLevel = TypeFilterLevel.Full }; // lets an ObjRef arrive as a parameter.
+            var channel = new HttpChannel(new Hashtable { { "port", 1235 } }, null, formatter);       // create and register the channel.
             ChannelServices.RegisterChannel(channel);
 
             // this next line is the name of the class registered as a WKSO
