@@ -1,8 +1,8 @@
 MCS = mcs
 REFS = -r:bin/General.dll -r:System.Runtime.Remoting
-SERVERS = $(patsubst 001_Server/src/%.cs,bin/%.exe,$(wildcard 001_Server/src/*.cs))
+SERVERS = $(patsubst Server/src/%.cs,bin/%.exe,$(wildcard Server/src/*.cs))
 
-vpath %.cs 001_Server/src 002_ClientMultiServer/src test
+vpath %.cs Server/src ClientMultiServer/src test
 
 all: bin/General.dll $(SERVERS) bin/Client.exe
 
