@@ -24,8 +24,8 @@ namespace Server
         {
             Console.WriteLine("MyWorkerObject.doSomething(): called");
             Console.WriteLine("MyWorkerObject.doSomething(): Will now callgetValue() on the remote obj.");
-            int numbertosend = usethis.getValue();
-            Console.WriteLine("MyWorkerObject.doSomething(): current value of the remote obj.; {0}", numbertosend);
+            int currentvalue = usethis.getValue();
+            Console.WriteLine("MyWorkerObject.doSomething(): current value of the remote obj.; {0}", currentvalue);
             Console.WriteLine("MyWorkerObject.doSomething(): changing value to 70");
             usethis.setValue(70);
         }
